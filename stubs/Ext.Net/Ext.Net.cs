@@ -59,17 +59,12 @@ function extSelect(e) {
     [ParseChildren(true)]
     public class Store : Control
     {
-        private readonly List<ArrayReader> reader = new List<ArrayReader>();
-
         public event EventHandler<StoreRefreshDataEventArgs> RefreshData;
 
         public object DataSource { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<ArrayReader> Reader
-        {
-            get { return this.reader; }
-        }
+        public List<ArrayReader> Reader { get; } = new List<ArrayReader>();
 
         internal object[] Rows { get; private set; }
 
@@ -89,18 +84,12 @@ function extSelect(e) {
 
     public class ArrayReader
     {
-        private readonly List<RecordField> fields = new List<RecordField>();
-
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<RecordField> Fields
-        {
-            get { return this.fields; }
-        }
+        public List<RecordField> Fields { get; } = new List<RecordField>();
     }
 
     public enum RecordFieldType
     {
-        Auto,
         String,
         Date
     }
@@ -114,13 +103,8 @@ function extSelect(e) {
 
     public class ColumnModel
     {
-        private readonly List<Column> columns = new List<Column>();
-
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<Column> Columns
-        {
-            get { return this.columns; }
-        }
+        public List<Column> Columns { get; } = new List<Column>();
     }
 
     public class Column
@@ -162,43 +146,26 @@ function extSelect(e) {
     [ParseChildren(true)]
     public class GridPanel : Control
     {
-        private readonly List<Store> store = new List<Store>();
-        private readonly ColumnModel columnModel = new ColumnModel();
-        private readonly List<RowSelectionModel> selectionModel = new List<RowSelectionModel>();
-        private readonly List<PagingToolbar> bottomBar = new List<PagingToolbar>();
-
         public string Title { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<Store> Store
-        {
-            get { return this.store; }
-        }
+        public List<Store> Store { get; } = new List<Store>();
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public ColumnModel ColumnModel
-        {
-            get { return this.columnModel; }
-        }
+        public ColumnModel ColumnModel { get; } = new ColumnModel();
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<RowSelectionModel> SelectionModel
-        {
-            get { return this.selectionModel; }
-        }
+        public List<RowSelectionModel> SelectionModel { get; } = new List<RowSelectionModel>();
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<PagingToolbar> BottomBar
-        {
-            get { return this.bottomBar; }
-        }
+        public List<PagingToolbar> BottomBar { get; } = new List<PagingToolbar>();
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (this.Context.Request.Form["__extStore"] == this.store[0].ID)
+            if (this.Context.Request.Form["__extStore"] == this.Store[0].ID)
             {
-                this.store[0].Refresh();
+                this.Store[0].Refresh();
                 this.Context.Response.Clear();
                 this.WriteRows(this.Context.Response.Output);
                 this.Context.Response.End();
@@ -208,26 +175,26 @@ function extSelect(e) {
         protected override void Render(HtmlTextWriter writer)
         {
             writer.Write("<h3>{0}</h3><table id=\"{1}\" data-size=\"{2}\" border=\"1\"><thead><tr>",
-                HttpUtility.HtmlEncode(this.Title), this.ClientID, this.bottomBar[0].PageSize);
-            foreach (Column column in this.columnModel.Columns)
+                HttpUtility.HtmlEncode(this.Title), this.ClientID, this.BottomBar[0].PageSize);
+            foreach (Column column in this.ColumnModel.Columns)
             {
                 writer.Write("<th>{0}</th>", HttpUtility.HtmlEncode(column.Header));
             }
-            writer.Write("</tr></thead><tbody{0}>", this.selectionModel.Count > 0 ? " onclick=\"extSelect(event)\"" : "");
+            writer.Write("</tr></thead><tbody{0}>", this.SelectionModel.Count > 0 ? " onclick=\"extSelect(event)\"" : "");
             this.WriteRows(writer);
             writer.Write("</tbody></table><div><button type=\"button\" onclick=\"extPage('{0}', -1)\">&lt;</button> " +
                 "<span id=\"{0}_info\"></span> <button type=\"button\" onclick=\"extPage('{0}', 1)\">&gt;</button> " +
                 "<button type=\"button\" onclick=\"extRefresh('{0}', '{1}')\">Refresh</button></div>" +
-                "<script>extPage('{0}', 0);</script>", this.ClientID, this.store[0].ID);
+                "<script>extPage('{0}', 0);</script>", this.ClientID, this.Store[0].ID);
         }
 
         private void WriteRows(TextWriter writer)
         {
-            List<RecordField> fields = this.store[0].Reader[0].Fields;
-            foreach (object[] row in this.store[0].Rows)
+            List<RecordField> fields = this.Store[0].Reader[0].Fields;
+            foreach (object[] row in this.Store[0].Rows)
             {
                 writer.Write("<tr>");
-                foreach (Column column in this.columnModel.Columns)
+                foreach (Column column in this.ColumnModel.Columns)
                 {
                     object value = row[fields.FindIndex(field => field.Name == column.DataIndex)];
                     writer.Write("<td>{0}</td>", HttpUtility.HtmlEncode(column.Text(value)));
