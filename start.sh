@@ -30,7 +30,7 @@ fastcgi-mono-server4 --applications=/:src --socket=unix --filename=$run/mono.soc
 mono=$!
 nginx -c "$run/nginx.conf" -e stderr &
 web=$!
-trap 'kill $mono $web 2>/dev/null; rm -rf "$run"' EXIT
+trap 'kill $mono $web 2>/dev/null; wait; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM
 echo "Serving http://127.0.0.1:$port/ (Ctrl-C stops)"
 wait
