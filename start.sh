@@ -7,6 +7,7 @@ port=${PORT:-8080}
 dotnet build src -nologo -v q
 run=$(mktemp -d)
 cat > "$run/nginx.conf" <<CONF
+# The workers run as this user, who owns mono's socket.
 user $(id -un);
 daemon off;
 pid $run/nginx.pid;
